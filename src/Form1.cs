@@ -56,6 +56,12 @@ namespace busGuide
 			Application.DoEvents();
 			favourite1.refreshFavourite();
 		}
+
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+
 		/// <summary>
 		/// Each dock handler lights exactly one icon, the one whose panel it shows.
 		/// </summary>
