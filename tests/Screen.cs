@@ -88,6 +88,16 @@ namespace busGuide.Tests
             return true;
         }
 
+        /// <summary>
+        /// Waits until the screen's progress bar is full: every service row has its arrivals.
+        /// </summary>
+        public static void WaitForArrivals(object screen)
+        {
+            Bornander.UI.ProgressBar.ProgressBar bar = Get<Bornander.UI.ProgressBar.ProgressBar>(screen, "progressBarTiming");
+            Xunit.Assert.True(WaitFor(() => bar.Value >= bar.Maximum));
+            Pump();
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++)

@@ -100,6 +100,18 @@ namespace TransitStandIn
 
         void Handle(TcpClient client)
         {
+            try
+            {
+                Reply(client);
+            }
+            catch (IOException)
+            {
+                // The program may drop the connection early, as it does on an error status.
+            }
+        }
+
+        void Reply(TcpClient client)
+        {
             using (client)
             using (NetworkStream stream = client.GetStream())
             {

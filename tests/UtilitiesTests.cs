@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.IO;
+using busGuide.objects;
+using Xunit;
+
+namespace busGuide.Tests
+{
+    /// <summary>
+    /// The parsing rules and "not found" branches that the arrival jobs rest on.
+    /// </summary>
+    public class UtilitiesTests
+    {
+        [Fact]
+        public void CleanUpHtmlSplitsPrintedLinesIntoFields()
+        {
+            Assert.Null(utilities.cleanUpHTML(null));
+            Assert.Null(utilities.cleanUpHTML(" \n "));
+            Assert.Equal(new[] { "QueenStreet", "Next bus", "2", "36A" },
+                utilities.cleanUpHTML("\n<p>Queen  Street</p>\r\n<p>Please select bus stop:</p>\n\t<b>Next bus</b>\n<i>2&nbsp;</i>\n36A\n"));
+        }
+
+        [Fact]
+        public void FilterHtmlKeepsTheTextBetweenTheMarkers()
+        {
+            Assert.Null(utilities.filterHTML(null, "<a>", "</a>"));
+            Assert.Null(utilities.filterHTML("x</a>", "<a>", "</a>"));
+            Assert.Null(utilities.filterHTML("<a>x", "<a>", "</a>"));
+            Assert.Equal("1</a><a>2 (WAB)|not operating now",
+                utilities.filterHTML("<a>1</a><a>2 <img src=\"/publish/images/icon_handicapped.gif\" />|<td align=\"left\"></td></a>", "<a>", "</a>"));
+        }
+
+        [Fact]
+        public void BusNumbersArePaddedAndSorted()
+        {
+            Assert.Equal("007", utilities.formatBusnumber("7"));
+            Assert.Equal("036A", utilities.formatBusnumber("36a"));
+            Assert.Equal("0000", utilities.formatBusnumber(""));
+            Assert.Equal(new[] { "002", "036A", "067", "857" }, utilities.sortBusNumbers("857&nbsp67 &nbsp2&nbsp36A "));
+        }
+
+        [Fact]
+        public void BusdataTxtServicesAreMergedIntoTheStop()
+        {
+            Screen.Reset();
+            File.WriteAllText(Screen.AppFile("busdata.txt"), "01113 &nbsp999\n01112 &nbsp961&nbsp7\n");
+
+            busStopObject stop = utilities.getBusStopObject("01112", false);
+            Screen.Reset();
+
+            Assert.Equal("Opp Bugis Stn, Victoria Street", stop.Name);
+            Assert.Equal(new[] { "002", "007", "067", "961", "NR7" }, stop.Service);
+        }
+
+        [Fact]
+        public void FetchesOfUnknownStopsAndServicesFindNothing()
+        {
+            Screen.Reset();
+            Assert.Null(utilities.getBusStopObject("99999", false));
+            Assert.Null(utilities.getBusStopObject("99999", true));
+            Assert.Null(utilities.getBusTimingObject("99999", false, null, true));
+
+            busTimingObject unknown = utilities.getBusTimingObject("01112", false, "857", false)[0];
+            Assert.Null(unknown.busNumber);
+            Assert.Null(unknown.nextBus);
+
+            busTimingObject interchange = utilities.getBusTimingObject("01109", true, "002", false)[0];
+            Assert.Equal("002", interchange.busNumber);
+            Assert.Equal("", interchange.nextBus);
+            Assert.Null(interchange.subsequentBus);
+        }
+    }
+}
