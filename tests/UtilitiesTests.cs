@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using busGuide.objects;
 using Xunit;
 
@@ -67,6 +68,54 @@ namespace busGuide.Tests
             Assert.Equal("002", interchange.busNumber);
             Assert.Equal("", interchange.nextBus);
             Assert.Null(interchange.subsequentBus);
+        }
+    
+        [Fact]
+        public void FavouritesMoveToTheChosenPlaceAndAreDeletedByPlace()
+        {
+            Screen.Reset("<Favourite><Stop>01112</Stop><Name>A</Name></Favourite><Favourite><Stop>01109</Stop><Name>B</Name></Favourite><Favourite><Stop>08057</Stop><Name>C</Name></Favourite>");
+
+            utilities.editFavourite(2, "C", 1);
+            Assert.Equal(new[] { "08057 C", "01112 A", "01109 B" }, FavouritesTests.SavedStops());
+            utilities.editFavourite(0, "C", 3);
+            Assert.Equal(new[] { "01112 A", "01109 B", "08057 C" }, FavouritesTests.SavedStops());
+            utilities.editFavourite(1, "Queen", 2);
+            Assert.Equal(new[] { "01112 A", "01109 Queen", "08057 C" }, FavouritesTests.SavedStops());
+
+            utilities.deleteFavourite(0);
+            Assert.Equal(new[] { "01109 Queen", "08057 C" }, FavouritesTests.SavedStops());
+            Assert.True(utilities.isFavourite("01109"));
+            Assert.False(utilities.isFavourite("01112"));
+            Assert.False(utilities.isFavourite(null));
+        }
+
+        [Fact]
+        public void RoutesHaveTwoDirectionsAndUnknownServicesAreInvalid()
+        {
+            List<busRouteObject> route = utilities.getBusRouteObjectList("36");
+            Assert.Equal("Invalid Bus Number", route.Single().firstStop);
+            Assert.Empty(route.Single().busStopObjectList);
+
+            route = utilities.getBusRouteObjectList("857");
+            Assert.Equal(2, route.Count);
+            Assert.Equal(new[] { "Queen St Ter", "Little India Stn", "Opp Little India Stn", "Queen St Ter" },
+                new[] { route[0].firstStop, route[0].lastStop, route[1].firstStop, route[1].lastStop });
+            Assert.Equal(new[] { "07379", "01219", "01109" }, route[1].busStopObjectList.Select(stop => stop.Number));
+        }
+
+        [Fact]
+        public void RoadSearchesFallBackToPlaceholderRows()
+        {
+            roadNameObject none = utilities.getRoadNameObject("nowhere").Single();
+            Assert.Equal("000", none.roadCode);
+            Assert.Equal("No matching roads", none.roadName);
+
+            busStopObject noStops = utilities.getBusStopObjectList("999").Single();
+            Assert.Equal("No Bus Stops found", noStops.Name);
+            Assert.Null(noStops.Number);
+
+            Assert.Equal(new[] { "01112 Opp Bugis Stn", "01113 Bugis Stn", "01121 Stamford Pr Sch" },
+                utilities.getBusStopObjectList("002").Select(stop => stop.Number + " " + stop.Name));
         }
     }
 }
