@@ -80,9 +80,10 @@ namespace busGuide
                 }
                 else
                 {
-                    // With static data, the web and static lists are concatenated and passed
-                    // through sortBusNumbers, so a service present in both appears twice.
-                    temp = sortBusNumbers(((busService.Append(" " + busDataPath)).ToString()));
+                    // With static data, the web list is rejoined with "&nbsp", the separator that
+                    // sortBusNumbers splits on (it drops spaces), and concatenated with the static
+                    // list, so a service present in both appears twice.
+                    temp = sortBusNumbers(busService.ToString().Trim().Replace(" ", "&nbsp") + " " + busDataPath);
                 }
 
                 busStopObject.Service = temp;
