@@ -549,6 +549,7 @@ namespace busGuide
         public void getTimingThread(object genericObject)
         {
             string fieldBusNumber;
+            string stopNumber;
             List<busTimingObject> busTimingObj;
 
             try
@@ -557,18 +558,21 @@ namespace busGuide
                 // changed by then, for example after Back cleared it, the lookup throws and the
                 // worker returns without fetching.
                 fieldBusNumber = sliderList2.Items[(int)genericObject].Tag.ToString();
-                Thread.CurrentThread.Name = fieldBusNumber;
+                stopNumber = fieldStopNumberGlobal;
+                // A reused pool thread keeps its first name, because a name can only be set once.
+                if (Thread.CurrentThread.Name == null)
+                    Thread.CurrentThread.Name = fieldBusNumber;
             }
 			catch(Exception)
             {
                 return;
             }
 
-            busTimingObj = utilities.getBusTimingObject(fieldStopNumberGlobal, isInterchange, fieldBusNumber, false);
+            busTimingObj = utilities.getBusTimingObject(stopNumber, isInterchange, fieldBusNumber, false);
             // Only the first timing entry returned is used. The reply is packed as
-            // "index|next|subsequent", for example "5|3 min|12 min", so none of the fields may
-            // contain '|'.
-            updateSliderListTiming(((int)genericObject).ToString() + "|" + busTimingObj[0].nextBus + "|" + busTimingObj[0].subsequentBus);
+            // "index|next|subsequent|stop", for example "5|3 min|12 min|01112", so none of the
+            // fields may contain '|'.
+            updateSliderListTiming(((int)genericObject).ToString() + "|" + busTimingObj[0].nextBus + "|" + busTimingObj[0].subsequentBus + "|" + stopNumber);
         }
 
         private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
@@ -587,6 +591,10 @@ namespace busGuide
                 // the subsequent arrival.
                 string[] dummy = indexNextSubsequent.Split("|".ToCharArray());
                 int busIndex = int.Parse(dummy[0]);
+                // A worker's reply carries its stop as a fourth field. One for a stop no longer
+                // shown is dropped, so a late reply can't fill another stop's rows.
+                if (dummy.Length > 3 && dummy[3] != fieldStopNumberGlobal)
+                    return;
 
                 try
                 {

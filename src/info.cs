@@ -271,7 +271,8 @@ namespace busGuide
         /// </summary>
         private void busStopNumDesc_OnThumbnailClicked(IItem Item)
         {
-            if (!utilities.isFavourite(fieldStopNumberGlobal))
+            // An invalid stop is never added.
+            if (!utilities.isFavourite(fieldStopNumberGlobal) && (string)Item.Tag != "Invalid Bus Stop Number")
             {
                 CheckItem checkItem = Item as CheckItem;
                 utilities.addFavourite(fieldStopNumberGlobal, checkItem.Tag.ToString());
@@ -559,10 +560,14 @@ namespace busGuide
             List<busTimingObject> busTimingObjectList;
 
             string busNumber;
+            string stopNumber;
             try
             {
                 busNumber = sliderList3.Items[(int)genericObject].Tag.ToString();
-                Thread.CurrentThread.Name = busNumber;
+                stopNumber = fieldStopNumberGlobal;
+                // A reused pool thread keeps its first name, because a name can only be set once.
+                if (Thread.CurrentThread.Name == null)
+                    Thread.CurrentThread.Name = busNumber;
             }
             catch (Exception)
             {
@@ -570,10 +575,10 @@ namespace busGuide
             }
             
 
-            busTimingObjectList = utilities.getBusTimingObject(fieldStopNumberGlobal, isInterchange, busNumber, false);
+            busTimingObjectList = utilities.getBusTimingObject(stopNumber, isInterchange, busNumber, false);
             
-            // The result is posted as "index|next|subsequent", e.g. "5|3|12" for row 5.
-            updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus);
+            // The result is posted as "index|next|subsequent|stop", e.g. "5|3|12|01112" for row 5.
+            updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
         private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
@@ -593,6 +598,10 @@ namespace busGuide
             {
                 string[] splitted = indexNextSubsequent.Split("|".ToCharArray());
                 int index = int.Parse(splitted[0]);
+                // A worker's reply carries its stop as a fourth field. One for a stop no longer
+                // shown is dropped, so a late reply can't fill another stop's rows.
+                if (splitted.Length > 3 && splitted[3] != fieldStopNumberGlobal)
+                    return;
 
                 // Any failure is swallowed, including a row index that is gone because the list
                 // was cleared or rebuilt.

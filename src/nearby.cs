@@ -544,7 +544,8 @@ namespace busGuide
         
         private void busStopNumDesc_OnThumbnailClicked(ARBOControls.PPC.SliderList.IItem Item)
         {            
-            if (!utilities.isFavourite(fieldStopNumberGlobal))
+            // An invalid stop is never added.
+            if (!utilities.isFavourite(fieldStopNumberGlobal) && (string)Item.Tag != "Invalid Bus Stop Number")
             {
                 ARBOControls.PPC.SliderList.CheckItem c = Item as ARBOControls.PPC.SliderList.CheckItem;
                 // Tag holds the stop name set in generateSliderList. The favourite is stored under
@@ -748,18 +749,23 @@ namespace busGuide
             List<busGuide.objects.busTimingObject> busTimingObjectList;
 
             String busNumberArgument;
+            String stopNumber;
             try
             {
                 busNumberArgument = sliderList2.Items[(int)genericObject].Tag.ToString();
-                System.Threading.Thread.CurrentThread.Name = busNumberArgument;
+                stopNumber = fieldStopNumberGlobal;
+                // A reused pool thread keeps its first name, because a name can only be set once.
+                if (System.Threading.Thread.CurrentThread.Name == null)
+                    System.Threading.Thread.CurrentThread.Name = busNumberArgument;
             }
             catch (Exception)
             {
                 return;
             }
 
-            busTimingObjectList = utilities.getBusTimingObject(fieldStopNumberGlobal, isInterchange, busNumberArgument, false);
-            updateSliderListTiming((int)genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus);
+            busTimingObjectList = utilities.getBusTimingObject(stopNumber, isInterchange, busNumberArgument, false);
+            // The reply names the stop it is for as a fourth field.
+            updateSliderListTiming((int)genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
         delegate void updateSliderListTimingDelegate(String busNumberNextSubsequent);
@@ -781,6 +787,10 @@ namespace busGuide
                 // Everything after the parse is inside a try that swallows errors. An index left
                 // over after Back has cleared the list is silently dropped.
                 int index = int.Parse(returnString[0]);
+                // A worker's reply carries its stop as a fourth field. One for a stop no longer
+                // shown is dropped, so a late reply can't fill another stop's rows.
+                if (returnString.Length > 3 && returnString[3] != fieldStopNumberGlobal)
+                    return;
                 try
                 {
                     ARBOControls.PPC.SliderList.HeadlineCheckItem c = sliderList2.Items[index] as ARBOControls.PPC.SliderList.HeadlineCheckItem;

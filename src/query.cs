@@ -148,8 +148,8 @@ namespace busGuide
 
 		private void busStopNumDesc_OnThumbnailClicked(IItem Item)
 		{
-			// A stop already in favourites ignores further clicks on the thumbnail.
-			if(utilities.isFavourite(this.fieldStopNumberGlobal) == false)
+			// A stop already in favourites, or an invalid one, ignores clicks on the thumbnail.
+			if(utilities.isFavourite(this.fieldStopNumberGlobal) == false && (string)Item.Tag != "Invalid Bus Stop Number")
 			{
 				CheckItem stopNumIcon = Item as CheckItem;
 				// The title item's Tag holds the stop name, set in generateSliderList.
@@ -364,12 +364,14 @@ namespace busGuide
 		public void getTimingThread(object genericObject)
 		{
 			string busNumber;
+			string stopNumber;
 
 			// If the row no longer exists, for example after Back cleared the list, the lookup
 			// throws and the worker quits without fetching.
 			try
 			{
 				busNumber = this.sliderList2.Items[(int)genericObject].Tag.ToString();
+				stopNumber = this.fieldStopNumberGlobal;
 				// Pool threads are reused. A thread keeps the name it was given first, because a
 				// thread's name can only be set once.
 				if(System.Threading.Thread.CurrentThread.Name == null)
@@ -380,9 +382,10 @@ namespace busGuide
 				return;
 			}
 
-			List<busTimingObject> busTimingObjectResult = utilities.getBusTimingObject(this.fieldStopNumberGlobal, this.isInterchange, busNumber, false);
+			List<busTimingObject> busTimingObjectResult = utilities.getBusTimingObject(stopNumber, this.isInterchange, busNumber, false);
 
-			updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectResult[0].nextBus + "|" + busTimingObjectResult[0].subsequentBus);
+			// The reply names the stop it is for as a fourth field.
+			updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectResult[0].nextBus + "|" + busTimingObjectResult[0].subsequentBus + "|" + stopNumber);
 		}
 
 		delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
@@ -404,6 +407,10 @@ namespace busGuide
 					// following arrival.
 					string[] indexNextSubsequentSplit = indexNextSubsequent.Split("|".ToCharArray());
 					int index = int.Parse(indexNextSubsequentSplit[0]);
+					// A worker's reply carries its stop as a fourth field. One for a stop no longer
+					// shown is dropped, so a late reply can't fill another stop's rows.
+					if(indexNextSubsequentSplit.Length > 3 && indexNextSubsequentSplit[3] != this.fieldStopNumberGlobal)
+						return;
 
 					HeadlineCheckItem timing = (sliderList2.Items[index] as HeadlineCheckItem);
 

@@ -133,8 +133,8 @@ namespace busGuide
         private void busStopNumDesc_OnThumbnailClicked(IItem Item)
         {
             // A stop already in the favourites is left alone, so a second tap neither adds a
-            // duplicate nor shows the message again.
-            if (!utilities.isFavourite(fieldStopNumberGlobal))
+            // duplicate nor shows the message again. An invalid stop is never added.
+            if (!utilities.isFavourite(fieldStopNumberGlobal) && (string)Item.Tag != "Invalid Bus Stop Number")
             {
                 CheckItem currItem = Item as CheckItem;
                 // The stop name comes from the header row's Tag, which generateSliderList sets to
@@ -520,23 +520,27 @@ namespace busGuide
         {
             List<busTimingObject> Collection;
             string busNumber;
+            string stopNumber;
             
             try
             {
                 busNumber = sliderList4.Items[(int)genericObject].Tag.ToString();
+                stopNumber = fieldStopNumberGlobal;
                 // Naming the thread after the bus number makes each worker identifiable while it
-                // runs.
-                Thread.CurrentThread.Name = busNumber;
+                // runs. A reused pool thread keeps its first name, because a name can only be set
+                // once.
+                if (Thread.CurrentThread.Name == null)
+                    Thread.CurrentThread.Name = busNumber;
             }
             catch (Exception)
             {
                 return;
             }
 
-            Collection = utilities.getBusTimingObject(fieldStopNumberGlobal, isInterchange, busNumber, false);
+            Collection = utilities.getBusTimingObject(stopNumber, isInterchange, busNumber, false);
 
-            // Only the first timing entry is used for the row.
-            updateSliderListTiming(genericObject + "|" + Collection[0].nextBus + "|" + Collection[0].subsequentBus);
+            // Only the first timing entry is used for the row, posted with the stop it is for.
+            updateSliderListTiming(genericObject + "|" + Collection[0].nextBus + "|" + Collection[0].subsequentBus + "|" + stopNumber);
         }
 
         private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
@@ -557,6 +561,10 @@ namespace busGuide
             {
                 string[] indexNextArr = indexNextSubsequent.Split("|".ToCharArray());
                 int index = int.Parse(indexNextArr[0]);
+                // A worker's reply carries its stop as a fourth field. One for a stop no longer
+                // shown is dropped, so a late reply can't fill another stop's rows.
+                if (indexNextArr.Length > 3 && indexNextArr[3] != fieldStopNumberGlobal)
+                    return;
 
                 // Any failure here, such as an index that no longer exists after the list was
                 // cleared, leaves the row and the bar unchanged.

@@ -109,8 +109,8 @@ namespace busGuide
                 fin = new StreamReader(configFile);
 
                 // Only the first line is read, and debug turns on if "True" appears anywhere in
-                // it. For example, "Debug:True" turns it on.
-                if (fin.ReadLine().IndexOf("True") != -1)
+                // it. For example, "Debug:True" turns it on. An empty file leaves it off.
+                if ((fin.ReadLine() ?? "").IndexOf("True") != -1)
                 {
                     debugCheck.Checked = true;
                 }

@@ -52,8 +52,8 @@ namespace busGuide
             {
                 temp = cleanUpHTML(getResultFromWeb("http://www.sbstransit.com.sg/mobileiris/index_svclist.aspx?stopcode=" + stopNumber, 10000));
                 
-                // if no internet, return null
-                if (temp == null)
+                // if no internet, or no name in the page, return null
+                if (temp == null || temp.Length < 2)
                 {
                     return null;
                 }
@@ -80,9 +80,9 @@ namespace busGuide
                 }
                 else
                 {
-                    // With static data, the web list is rejoined with "&nbsp", the separator that
-                    // sortBusNumbers splits on (it drops spaces), and concatenated with the static
-                    // list, so a service present in both appears twice.
+                    // With static data, the web list is rejoined with "&nbsp", a separator that
+                    // sortBusNumbers splits on, and concatenated with the static list, so a
+                    // service present in both appears twice.
                     temp = sortBusNumbers(busService.ToString().Trim().Replace(" ", "&nbsp") + " " + busDataPath);
                 }
 
@@ -320,8 +320,9 @@ namespace busGuide
             // remove all tags, then add line break "|"
             string[] temp = cleanUpHTML(filterHTML(getResultFromWeb("http://www.publictransport.sg/publish/ptp/en/getting_around/bus_service.html?qs_busservice=" + busNumber, 10000),"<div class=\"BusService\">", "Back to top"));
             
-            // Fewer than three fields is treated the same as an unknown bus number.
-            if (temp != null && temp.Length >= 3)
+            // Fewer than five fields, a page without a single stop, is treated the same as an
+            // unknown bus number.
+            if (temp != null && temp.Length >= 5)
             {
                 // first two line are the headers, continue and stop at last line
                     
@@ -427,7 +428,12 @@ namespace busGuide
 
                 string[] temp = coordinates.Split("~".ToCharArray());
                 
-                coordinates = temp[1].Substring(0,8) + "," + temp[3].Substring(0, 10);
+                // A reply without the cell's attributes is a failure too. Shorter values are
+                // kept whole.
+                if (temp.Length < 4)
+                    return null;
+
+                coordinates = temp[1].Substring(0, Math.Min(8, temp[1].Length)) + "," + temp[3].Substring(0, Math.Min(10, temp[3].Length));
             }
 
             return coordinates;
@@ -482,7 +488,7 @@ namespace busGuide
             // get bus stop number
 
 
-            string busStopNumber = getResultFromWeb("http://www.bus-api.example/API/getStopID.php?name=" + name + "&coordinates=" + coordinates, 10000);
+            string busStopNumber = getResultFromWeb("http://www.bus-api.example/API/getStopID.php?name=" + Uri.EscapeDataString(name) + "&coordinates=" + coordinates, 10000);
 
             // A failed lookup gives "00000", so callers always receive a five-character string.
             if (busStopNumber == null)
@@ -568,7 +574,7 @@ namespace busGuide
                 using (bufferedStream = new MemoryStream())
                 {
                     byte[] buffer = new byte[1024];
-                    int nRead = bufferedStream.Read(buffer, 0, 1024);
+                    int nRead = stream.Read(buffer, 0, 1024);
                     while (nRead > 0)
                     {
                         bufferedStream.Write(buffer, 0, nRead);
@@ -576,7 +582,8 @@ namespace busGuide
                     }
                 }
 
-                map = new Bitmap(stream);
+                // The bitmap reads the copy, which stays open for the bitmap's lifetime.
+                map = new Bitmap(new MemoryStream(bufferedStream.ToArray()));
             }
             catch (Exception ex)
             {
@@ -703,9 +710,9 @@ namespace busGuide
                 {
                     while ((line = sr.ReadLine()) != null)
                     {
-                        // Any line containing the number with its leading zeros removed counts as
-                        // a match. For "01109" that is any line containing "1109".
-                        if (line.Trim().IndexOf(busStop.Trim().TrimStart('0')) != -1)
+                        // A Stop element holding the number, whatever its leading zeros, counts as
+                        // a match. For "01109" that is "<Stop>1109</Stop>" or "<Stop>01109</Stop>".
+                        if (Regex.IsMatch(line, "<Stop>0*" + Regex.Escape(busStop.Trim().TrimStart('0')) + "</Stop>"))
                         {
                             sr.Close();
                             return true;
@@ -897,8 +904,9 @@ namespace busGuide
             {
                 TextReader tr = new StreamReader(ConfigDataPath);
 
-                // Logging is on only when the first line of config.dat contains "True".
-                if (tr.ReadLine().IndexOf("True") != -1)
+                // Logging is on only when the first line of config.dat contains "True"; an empty
+                // file leaves it off.
+                if ((tr.ReadLine() ?? "").IndexOf("True") != -1)
                     isLog = true;
 
                 tr.Close();
@@ -999,7 +1007,7 @@ namespace busGuide
             temp = Regex.Replace(temp, @"([ ][ ]+)", "");
             
             // remove sneaky characters
-            temp = Regex.Replace(temp.Replace("| |", "|"), @"([|][|]+)", @"|").Remove(0, 1);
+            temp = Regex.Replace(temp.Replace("| |", "|"), @"([|][|]+)", @"|").TrimStart('|');
             
             if (temp == null || temp.Trim() == "")
                 return null;
@@ -1041,8 +1049,8 @@ namespace busGuide
         {
             string[] temp;
 
-            // remove whitespace and nbs
-            temp = rawHTML.Replace(" ", "").Replace("&nbsp", " ").Trim().Split(" ".ToCharArray());
+            // split on whitespace and nbsp, so the static list joined after a space stays apart
+            temp = rawHTML.Replace("&nbsp", " ").Trim().Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             
             // formatting bus numbers to 3 zeros
             for (int i = 0; i < temp.Length; i++)
@@ -1134,10 +1142,12 @@ namespace busGuide
                 else
                     myBrush = new SolidBrush(System.Drawing.Color.White);
 
+                Font font = new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold);
                 picturebox.DrawString(busNumber,
-                    new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold), myBrush,
+                    font, myBrush,
                     new RectangleF(0, height, picture.Width, picture.Height), strFmt);
 
+                font.Dispose();
                 strFmt.Dispose();
                 myBrush.Dispose();
             }
@@ -1199,9 +1209,11 @@ namespace busGuide
                 else
                     myBrush = new SolidBrush(System.Drawing.Color.Black);
 
+                Font font = new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold);
                 picturebox.DrawString(" " + busStopNumber,
-                    new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold), myBrush,
+                    font, myBrush,
                     new RectangleF(0, height, picture.Width, picture.Height), strFmt);
+                font.Dispose();
                 strFmt.Dispose();
 
                 myBrush.Dispose();

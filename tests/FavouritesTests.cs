@@ -40,6 +40,7 @@ namespace busGuide.Tests
             Assert.Equal("01112\nOpp Bugis Stn, Victoria Street", ((CheckItem)arrivals.Items[1]).Text);
             HeadlineCheckItem bus2 = (HeadlineCheckItem)arrivals.Items[4];
             Assert.Matches("^([0-9]+ mins|arriving)$", bus2.HeadlineText);
+            Assert.Matches("^([0-9]+ mins|arriving)$", Screen.RefetchOnANamedThread(screen, arrivals, 4).HeadlineText);
             bus2.HeadlineText = "stale";
             Screen.Click(screen, "buttonRefresh");
             Screen.WaitForArrivals(screen);

@@ -93,11 +93,19 @@ namespace busGuide.Tests
         public void TheMapZoomsWithinItsLimitsAndDragsWithinItsEdges()
         {
             TouchPictureBox map = new TouchPictureBox { Size = new Size(226, 115), Zoom = 100, ZoomMax = 125, ZoomMin = 75, ZoomStep = 25 };
-            map.Picture = new Bitmap(640, 640);
+            Drag(map, 0, 0);
+            Bitmap picture = new Bitmap(640, 640);
+            map.Picture = picture;
 
             map.ZoomIn();
             map.ZoomIn();
             Assert.Equal(125, map.Zoom);
+            Drag(map, -1000, -1000);
+            Bitmap zoomed = Screen.Get<Bitmap>(map, "_bZoomedPicture");
+            map.Zoom = 100;
+            Assert.Equal(new Point(640 - 226, 640 - 115), map.CropLocation);
+            Assert.Throws<ArgumentException>(() => zoomed.Width);
+            map.ZoomIn();
             map.ZoomOut();
             map.ZoomOut();
             map.ZoomOut();
@@ -109,6 +117,7 @@ namespace busGuide.Tests
             Assert.Equal(new Point(480 - 226, 480 - 115), map.CropLocation);
             map.CenterPicture();
             Assert.Equal(new Point((480 - 226) / 2, (480 - 115) / 2), map.CropLocation);
+            Assert.Equal(640, picture.Width);
         }
 
         static void Drag(Control map, int dx, int dy)

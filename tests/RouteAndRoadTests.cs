@@ -40,6 +40,9 @@ namespace busGuide.Tests
             Screen.WaitForArrivals(screen);
             SliderList arrivals = Screen.Get<SliderList>(screen, "sliderList3");
             Assert.Equal("01112\nOpp Bugis Stn, Victoria Street", Title(arrivals));
+            Assert.Matches("^([0-9]+ mins|arriving)$", Screen.RefetchOnANamedThread(screen, arrivals, 4).HeadlineText);
+            Screen.OpenAnotherStopWithALateReply(screen, "buttonBack2", route, 6);
+            Assert.Equal("01211\nOpp Raffles Hosp, Beach Road", Title(arrivals));
             Screen.Click(screen, "buttonBack2");
             Assert.True(Screen.Get<Panel>(screen, "panelScreen2").Visible);
             Screen.Click(screen, "buttonBack");
@@ -88,7 +91,11 @@ namespace busGuide.Tests
             Assert.Equal(new object[] { "08057", "08069" }, stops.Items.GetRange(4, 2).ConvertAll(item => item.Tag));
             Screen.Tap(stops, 4);
             Screen.WaitForArrivals(screen);
-            Assert.Equal("08057\nOrchard Stn, Orchard Road", Title(Screen.Get<SliderList>(screen, "sliderList4")));
+            SliderList arrivals = Screen.Get<SliderList>(screen, "sliderList4");
+            Assert.Equal("08057\nOrchard Stn, Orchard Road", Title(arrivals));
+            Assert.Matches("^([0-9]+ mins|arriving)$", Screen.RefetchOnANamedThread(screen, arrivals, 5).HeadlineText);
+            Screen.OpenAnotherStopWithALateReply(screen, "buttonBack3", stops, 5);
+            Assert.Equal("08069\nOpp Orchard Stn, Orchard Road", Title(arrivals));
 
             Screen.Click(screen, "buttonBack3");
             Assert.True(Screen.Get<Panel>(screen, "panelScreen3").Visible);

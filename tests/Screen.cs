@@ -47,11 +47,12 @@ namespace busGuide.Tests
             return (T)owner.GetType().GetField(field, Members).GetValue(owner);
         }
 
-        public static void Click(object owner, string control)
+        public static void Click(object owner, string control, bool pump = true)
         {
             Control target = Get<Control>(owner, control);
             typeof(Control).GetMethod("OnClick", Members).Invoke(target, new object[] { EventArgs.Empty });
-            Pump();
+            if (pump)
+                Pump();
         }
 
         public static void Dial(object owner, string digits)
@@ -64,7 +65,7 @@ namespace busGuide.Tests
         /// Scrolls the row to the top of the list and taps the middle of its left edge (its
         /// thumbnail) or of its right end.
         /// </summary>
-        public static void Tap(SliderList list, int index, bool thumbnail = false)
+        public static void Tap(SliderList list, int index, bool thumbnail = false, bool pump = true)
         {
             list.TopIndex = index;
             TextItem item = (TextItem)list.Items[index];
@@ -72,7 +73,53 @@ namespace busGuide.Tests
             MouseEventArgs tap = new MouseEventArgs(MouseButtons.Left, 1, thumbnail ? 6 : list.Width - 8, y, 0);
             typeof(Control).GetMethod("OnMouseDown", Members).Invoke(list, new object[] { tap });
             typeof(Control).GetMethod("OnMouseUp", Members).Invoke(list, new object[] { tap });
+            if (pump)
+                Pump();
+        }
+
+        /// <summary>
+        /// Runs the screen's timing worker for a service row on a thread of its own, named when a
+        /// name is given, as a reused pool thread may be. After a second its fetch is done and
+        /// its reply waits for the UI thread to pump.
+        /// </summary>
+        public static Thread StartWorker(object screen, int row, string name = null)
+        {
+            Thread worker = new Thread(() => screen.GetType().GetMethod("getTimingThread").Invoke(screen, new object[] { row })) { IsBackground = true };
+            if (name != null)
+                worker.Name = name;
+            worker.Start();
+            Thread.Sleep(1000);
+            return worker;
+        }
+
+        /// <summary>
+        /// Sets the row back to a placeholder, runs its worker on a thread that already has a
+        /// name and returns the row once the worker is done.
+        /// </summary>
+        public static HeadlineCheckItem RefetchOnANamedThread(object screen, SliderList list, int row)
+        {
+            HeadlineCheckItem item = (HeadlineCheckItem)list.Items[row];
+            item.HeadlineText = "stale";
+            Thread worker = StartWorker(screen, row, "an earlier service");
+            Xunit.Assert.True(WaitFor(() => !worker.IsAlive));
+            return item;
+        }
+
+        /// <summary>
+        /// Goes back from the arrivals of one stop and opens another while a worker for the first
+        /// still has its reply on the way. Once the second stop's rows have all answered, its
+        /// progress bar must have counted each of them once and nothing else.
+        /// </summary>
+        public static void OpenAnotherStopWithALateReply(object screen, string back, SliderList stops, int stop)
+        {
+            StartWorker(screen, 4);
+            Click(screen, back, false);
+            Tap(stops, stop, false, false);
+            WaitForArrivals(screen);
+            Thread.Sleep(300);
             Pump();
+            Bornander.UI.ProgressBar.ProgressBar bar = Get<Bornander.UI.ProgressBar.ProgressBar>(screen, "progressBarTiming");
+            Xunit.Assert.Equal(bar.Maximum, bar.Value);
         }
 
         public static bool WaitFor(Func<bool> condition)

@@ -45,7 +45,9 @@ namespace busGuide.Tests
         public void FailedRequestsAreLoggedOnlyInDebugMode()
         {
             Screen.Reset();
+            File.WriteAllText(Screen.AppFile("config.dat"), "");
             Form1 form = Screen.Open();
+            Assert.False(Screen.Get<CheckBox>(Screen.Get<settings>(form, "settings1"), "debugCheck").Checked);
             ArrivalsTests.Search(form, "99999");
             Assert.False(File.Exists(Screen.AppFile("log.txt")));
 

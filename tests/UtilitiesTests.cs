@@ -43,14 +43,16 @@ namespace busGuide.Tests
         public void BusdataTxtServicesAreMergedIntoTheStop()
         {
             Screen.Reset();
-            File.WriteAllText(Screen.AppFile("busdata.txt"), "01113 &nbsp999\n01112 &nbsp961&nbsp7\n01109 &nbsp960\n");
+            File.WriteAllText(Screen.AppFile("busdata.txt"), "01113 999\n01112 &nbsp961&nbsp7\n01109 &nbsp960\n");
 
             busStopObject stop = utilities.getBusStopObject("01112", false);
+            busStopObject spaced = utilities.getBusStopObject("01113", false);
             busStopObject interchange = utilities.getBusStopObject("01109", true);
             Screen.Reset();
 
             Assert.Equal("Opp Bugis Stn, Victoria Street", stop.Name);
             Assert.Equal(new[] { "002", "007", "067", "961", "NR7" }, stop.Service);
+            Assert.Equal(new[] { "002", "067", "999", "NR7" }, spaced.Service);
             Assert.Equal(new[] { "002", "036A", "857", "960" }, interchange.Service);
         }
 

@@ -2,7 +2,8 @@
 // which can't be had here. It is an HTTP proxy on 127.0.0.1: with http_proxy pointing at it, Mono's
 // WebRequest sends it every request of the program, with the absolute URL in the request line.
 // Each reply is built from transit.txt beside it and the request's parameters, in the shape that
-// the parsers in src/utilities.cs read; unknown input gets 404, which the program reads as null.
+// the parsers in src/utilities.cs read; unknown input gets 404, which the program reads as null,
+// but for the cell location service, which answers an unknown cell with a failure reply.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -319,11 +320,14 @@ namespace TransitStandIn
             return tower.Lat.ToString("F6", Invariant) + "," + tower.Lon.ToString("F6", Invariant);
         }
 
+        /// <summary>
+        /// An unknown cell gets a failure reply with no cell attributes, not an HTTP error.
+        /// </summary>
         string OpenCellId(string mcc, string mnc, string lac, string cellid)
         {
             Tower tower = FindTower(mcc, mnc, lac, cellid, "opencellid");
             if (tower == null)
-                return null;
+                return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<rsp stat=\"fail\">\n<err info=\"cell not found\" />\n</rsp>\n";
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<rsp stat=\"ok\">\n<cell lat=\"" + tower.Lat.ToString("F8", Invariant) + "\" nbSamples=\"12\" lon=\""
                 + tower.Lon.ToString("F8", Invariant) + "\" cellId=\"" + cellid + "\" mcc=\"" + mcc + "\" mnc=\"" + mnc + "\" lac=\"" + lac + "\" />\n</rsp>\n";
         }

@@ -68,7 +68,9 @@ namespace BRITEVEX.FrameWork20.MobileControls
                 public Bitmap Picture
                 {
                         get { return _bPicture; }
-                        set { _bPicture = value; CreateZoomedPicture(); Invalidate(); }
+                        // A zoomed picture that is the old picture itself is the caller's, so it is
+                        // let go here rather than disposed with the zoomed copies.
+                        set { if (_bZoomedPicture == _bPicture) _bZoomedPicture = null; _bPicture = value; CreateZoomedPicture(); Invalidate(); }
                 }
 
                 public bool StopEdges
@@ -82,7 +84,7 @@ namespace BRITEVEX.FrameWork20.MobileControls
                         get { return _iZoom; }
                         // Zoom itself is not checked against ZoomMin or ZoomMax. Only ZoomIn,
                         // ZoomOut and the limit setters keep it in range.
-                        set { _iZoom = value; _dZoom = (double) _iZoom / 100.0; CreateZoomedPicture() ; Invalidate(); }
+                        set { _iZoom = value; _dZoom = (double) _iZoom / 100.0; CreateZoomedPicture() ; Replace() ; Invalidate(); }
                 }
 
                 public int ZoomMin
@@ -119,6 +121,9 @@ namespace BRITEVEX.FrameWork20.MobileControls
                 {
                         if (_bPicture != null)
                         {
+                                // The zoomed copy made for the previous zoom is released first.
+                                if (_bZoomedPicture != null && _bZoomedPicture != _bPicture)
+                                        _bZoomedPicture.Dispose() ;
                                 // At 100 percent the zoomed picture is the same bitmap instance,
                                 // not a copy.
                                 if (_iZoom == 100)
@@ -134,13 +139,15 @@ namespace BRITEVEX.FrameWork20.MobileControls
                                         Rectangle DstRect = new Rectangle(0, 0, _bZoomedPicture.Width, _bZoomedPicture.Height) ;
                                         Rectangle SrcRect = new Rectangle(0, 0, _bPicture.Width, _bPicture.Height) ;
                                         g.DrawImage(_bPicture, DstRect, SrcRect, GraphicsUnit.Pixel);
+                                        g.Dispose() ;
                                 }
                         }
                 }
 
                 private void Replace()
                 {
-                        if (_bStopEdges) 
+                        // Without a picture there is nothing to clamp against.
+                        if (_bStopEdges && _bZoomedPicture != null)
                         {
                                 // The upper bound is checked before the lower one, so when the
                                 // zoomed picture is narrower than the control the result goes
@@ -241,8 +248,10 @@ namespace BRITEVEX.FrameWork20.MobileControls
                         {
                                 // Draw Border around _bOffscreen
                                 Rectangle border = new Rectangle(0, 0, ClientSize.Width - 1, ClientSize.Height - 1) ;
-                                g.DrawRectangle( new Pen( BorderColor ), border ) ;
+                                using (Pen pen = new Pen( BorderColor ))
+                                        g.DrawRectangle( pen, border ) ;
                         }
+                        g.Dispose() ;
                         e.Graphics.DrawImage(_bOffscreen,0,0);
                         base.OnPaint (e);
                 }
@@ -259,6 +268,8 @@ namespace BRITEVEX.FrameWork20.MobileControls
                 {
                         // OnPaint copies the buffer at full client size, so it must match the new
                         // size.
+                        if (_bOffscreen != null)
+                                _bOffscreen.Dispose() ;
                         _bOffscreen   = new Bitmap(ClientSize.Width, ClientSize.Height) ;
                         Invalidate();
                         base.OnResize (e);
