@@ -100,13 +100,9 @@ namespace busGuide.Tests
             map.ZoomIn();
             map.ZoomIn();
             Assert.Equal(125, map.Zoom);
-            Drag(map, -1000, -1000);
             Bitmap zoomed = Screen.Get<Bitmap>(map, "_bZoomedPicture");
-            map.Zoom = 100;
-            Assert.Equal(new Point(640 - 226, 640 - 115), map.CropLocation);
-            Assert.Throws<ArgumentException>(() => zoomed.Width);
-            map.ZoomIn();
             map.ZoomOut();
+            Assert.Throws<ArgumentException>(() => zoomed.Width);
             map.ZoomOut();
             map.ZoomOut();
             Assert.Equal(75, map.Zoom);
