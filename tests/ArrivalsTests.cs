@@ -7,7 +7,7 @@ using Xunit;
 namespace busGuide.Tests
 {
     /// <summary>
-    /// J2 arrivals by stop number and J3 add to favourites, on the query screen (dock 5).
+    /// Arrivals by stop number and adding to favourites, on the query screen (dock 5).
     /// </summary>
     public class ArrivalsTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace busGuide.Tests
 {
     /// <summary>
-    /// J4 favourites, J5 edit a favourite and J6 delete a favourite (dock 1).
+    /// Favourites: the list, editing and deleting one (dock 1).
     /// </summary>
     public class FavouritesTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace busGuide.Tests
 {
     /// <summary>
-    /// J9 nearby stops (dock 2): cell tower, location, nearby stops, map.
+    /// Nearby stops (dock 2): cell tower, location, nearby stops, map.
     /// </summary>
     public class NearbyTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace busGuide.Tests
 {
     /// <summary>
-    /// J7 bus service routes (dock 3, and from a bus-number badge) and J8 search by road (dock 4).
+    /// Bus service routes (dock 3, and from a bus-number badge) and search by road (dock 4).
     /// </summary>
     public class RouteAndRoadTests
     {

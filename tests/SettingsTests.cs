@@ -7,7 +7,7 @@ using Xunit;
 namespace busGuide.Tests
 {
     /// <summary>
-    /// J10 settings and J11 the debug log.
+    /// Settings and the debug log.
     /// </summary>
     public class SettingsTests
     {

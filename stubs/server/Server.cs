@@ -1,4 +1,4 @@
-// Stand-in for the transit web services that busGuide reads (the 14 of ../../../shared/JOBS.md),
+// Stand-in for the transit web services that busGuide reads,
 // which can't be had here. It is an HTTP proxy on 127.0.0.1: with http_proxy pointing at it, Mono's
 // WebRequest sends it every request of the program, with the absolute URL in the request line.
 // Each reply is built from transit.txt beside it and the request's parameters, in the shape that
