@@ -56,7 +56,6 @@ namespace busGuide
             buttonDone2.Visible = false;
             buttonDone.Visible = false;
             panelScreen0.Visible = false;
-			panelScreen0.Visible = false;
         }
  
         #region Favourite - deletion, edit, modification
@@ -572,7 +571,7 @@ namespace busGuide
             // Only the first timing entry returned is used. The reply is packed as
             // "index|next|subsequent|stop", for example "5|3 min|12 min|01112", so none of the
             // fields may contain '|'.
-            updateSliderListTiming(((int)genericObject).ToString() + "|" + busTimingObj[0].nextBus + "|" + busTimingObj[0].subsequentBus + "|" + stopNumber);
+            updateSliderListTiming(genericObject.ToString() + "|" + busTimingObj[0].nextBus + "|" + busTimingObj[0].subsequentBus + "|" + stopNumber);
         }
 
         private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
@@ -580,10 +579,9 @@ namespace busGuide
         {
             if (this.InvokeRequired)
             {
-                updateSliderListTimingDelegate d = new updateSliderListTimingDelegate(updateSliderListTiming);
                 // Worker threads arrive here, and Invoke runs the update on the UI thread. Invoke
                 // blocks the worker until that update is done.
-                this.Invoke(d, new object[] { indexNextSubsequent });
+                this.Invoke(new updateSliderListTimingDelegate(updateSliderListTiming), new object[] { indexNextSubsequent });
             }
             else
             {

@@ -591,8 +591,7 @@ namespace busGuide
         {
             if (this.InvokeRequired)
             {
-                updateSliderListTimingDelegate del = new updateSliderListTimingDelegate(updateSliderListTiming);
-                this.Invoke(del, new object[] { indexNextSubsequent });
+                this.Invoke(new updateSliderListTimingDelegate(updateSliderListTiming), new object[] { indexNextSubsequent });
             }
             else
             {

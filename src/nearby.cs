@@ -765,7 +765,7 @@ namespace busGuide
 
             busTimingObjectList = utilities.getBusTimingObject(stopNumber, isInterchange, busNumberArgument, false);
             // The reply names the stop it is for as a fourth field.
-            updateSliderListTiming((int)genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
+            updateSliderListTiming(genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
         delegate void updateSliderListTimingDelegate(String busNumberNextSubsequent);
@@ -778,8 +778,7 @@ namespace busGuide
         {  
             if (this.InvokeRequired)
             {
-                updateSliderListTimingDelegate _delegate = new updateSliderListTimingDelegate(updateSliderListTiming);
-                Invoke(_delegate, indexNextSubsequent);
+                Invoke(new updateSliderListTimingDelegate(updateSliderListTiming), indexNextSubsequent);
             }
             else
             {
@@ -832,9 +831,6 @@ namespace busGuide
                 }
                 catch (Exception)
                 { }
-
-
-                return;
             }
         }
 

@@ -554,8 +554,7 @@ namespace busGuide
             // before any control is touched.
             if (this.InvokeRequired)
             {
-                updateSliderListTimingDelegate d = new updateSliderListTimingDelegate(updateSliderListTiming);
-                this.Invoke(d, new object[] { indexNextSubsequent });
+                this.Invoke(new updateSliderListTimingDelegate(updateSliderListTiming), new object[] { indexNextSubsequent });
             }
             else
             {

@@ -32,7 +32,7 @@ namespace busGuide
 
             string[] temp;
 
-            busDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\busdata.txt";
+            busDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\busdata.txt";
 
             busStopObject busStopObject = new busStopObject();
 
@@ -263,8 +263,8 @@ namespace busGuide
                 
                 // Each line has the form "CCC:Name"; "042:Some Road" gives code "042" and name
                 // "Some Road".
-                busStopObject.roadName = (data[i].Substring(4)).ToString();
-                busStopObject.roadCode = (data[i].Substring(0,3)).ToString();
+                busStopObject.roadName = data[i].Substring(4);
+                busStopObject.roadCode = data[i].Substring(0,3);
 
                 busStopList.Add(busStopObject);
             }
@@ -301,8 +301,8 @@ namespace busGuide
                 
                     // Field 0 is the street. Each later field starts with a five-character stop
                     // number, and the name begins at index 8.
-                    busStopObject.Number = (temp[i].Substring(0,5)).ToString();
-                    busStopObject.Name = (temp[i].Substring(8)).ToString().Replace("&amp;", "&");
+                    busStopObject.Number = temp[i].Substring(0,5);
+                    busStopObject.Name = temp[i].Substring(8).Replace("&amp;", "&");
                     busStopObject.Street = temp[0].Trim();
 
                     busStopList.Add(busStopObject);
@@ -347,8 +347,8 @@ namespace busGuide
 
                         i += 3;
                     }
-                    busStopObject.Number = ((temp[i])).ToString().Trim();
-                    busStopObject.Name = ((temp[i + 1])).ToString().Trim().Replace("&amp;", "&");
+                    busStopObject.Number = temp[i].Trim();
+                    busStopObject.Name = temp[i + 1].Trim().Replace("&amp;", "&");
 
                     busRouteObject.busStopObjectList.Add(busStopObject);
 
@@ -529,7 +529,7 @@ namespace busGuide
                 data = null;
                 request.Abort();
 
-                string[] errorList = new string[3] {"  - Thread : " + Thread.CurrentThread.Name, "  - Function : Web Request", "  - " + ex.GetBaseException().Message.ToString()};
+                string[] errorList = new string[3] {"  - Thread : " + Thread.CurrentThread.Name, "  - Function : Web Request", "  - " + ex.GetBaseException().Message};
                 
                 writeLog(errorList);
             }
@@ -590,7 +590,7 @@ namespace busGuide
                 map = null;
                 request.Abort();
 
-                string[] errorList = new string[3] { "  - Thread : " + Thread.CurrentThread.Name, "  - Function : Get Image from web", "  - " + ex.GetBaseException().Message.ToString() };
+                string[] errorList = new string[3] { "  - Thread : " + Thread.CurrentThread.Name, "  - Function : Get Image from web", "  - " + ex.GetBaseException().Message };
 
                 writeLog(errorList);   
 
@@ -636,7 +636,7 @@ namespace busGuide
             String TransportSGDataPath;
             String line;
 
-            TransportSGDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\transportsg.db";
+            TransportSGDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\transportsg.db";
 
             // check if the file exist
             if (File.Exists(TransportSGDataPath))
@@ -669,7 +669,7 @@ namespace busGuide
             String SMRTDataPath;
             String line;
 
-            SMRTDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\smrt.db";
+            SMRTDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\smrt.db";
 
             // check if the file exist
             if (File.Exists(SMRTDataPath))
@@ -701,7 +701,7 @@ namespace busGuide
             String FavouriteDataPath;
             String line;
 
-            FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\favourite.xml";
+            FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\favourite.xml";
 
             // check if the file exist
             if (File.Exists(FavouriteDataPath))
@@ -731,7 +731,7 @@ namespace busGuide
 
             string[] temp = cleanUpHTML(filterHTML(getResultFromWeb("http://publictransport.sg/publish/mobile/en/list_of_bus_stop.jsp", 5000), "Bus Stop Description", "</table>"));
             
-            string TransportSGDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\transportsg.db";
+            string TransportSGDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\transportsg.db";
 
             if (temp != null)
             {
@@ -755,7 +755,7 @@ namespace busGuide
 
             string[] temp = cleanUpHTML(filterHTML(getResultFromWeb("http://www.transitlink.com.sg/php/eguide/service-idx.php", 5000), "SMRT Buses services", "</select>"));
 
-            string SMRTDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\smrt.db";
+            string SMRTDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\smrt.db";
 
             if (temp != null)
             {
@@ -794,7 +794,7 @@ namespace busGuide
         public static void addFavourite(string busStopNumber, string busStopName)
         {
             // xml path
-            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\favourite.xml";
+            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\favourite.xml";
             
             // favourite.xml must already exist with a root element, because FileMode.Open throws
             // otherwise.
@@ -839,7 +839,7 @@ namespace busGuide
         public static void deleteFavourite(int index)
         {
             // xml path
-            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\favourite.xml";
+            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\favourite.xml";
 
             System.IO.FileStream loadFileStream = new System.IO.FileStream(FavouriteDataPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
@@ -862,7 +862,7 @@ namespace busGuide
         public static void editFavourite(int index, string name, int newindex)
         {
             // xml path
-            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\favourite.xml";
+            string FavouriteDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\favourite.xml";
 
             System.IO.FileStream loadFileStream = new System.IO.FileStream(FavouriteDataPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
@@ -893,10 +893,10 @@ namespace busGuide
         {
             // only write if log is enabled, check config file
 
-            string ConfigDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\config.dat";
+            string ConfigDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\config.dat";
             
             // log path
-            string LogDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\log.txt";
+            string LogDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\log.txt";
 
             bool isLog = false;
 
@@ -951,7 +951,7 @@ namespace busGuide
         public static string getBusServiceStatic(string stopNumber)
         {
             // to help get the file path of busdata
-            string BusServiceDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName).ToString() + "\\busdata.txt";
+            string BusServiceDataPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\busdata.txt";
             
             using (StreamReader sr = File.OpenText(BusServiceDataPath))
             {

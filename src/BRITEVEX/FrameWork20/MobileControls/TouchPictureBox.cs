@@ -84,7 +84,7 @@ namespace BRITEVEX.FrameWork20.MobileControls
                         get { return _iZoom; }
                         // Zoom itself is not checked against ZoomMin or ZoomMax. Only ZoomIn,
                         // ZoomOut and the limit setters keep it in range.
-                        set { _iZoom = value; _dZoom = (double) _iZoom / 100.0; CreateZoomedPicture() ; Replace() ; Invalidate(); }
+                        set { _iZoom = value; _dZoom = _iZoom / 100.0; CreateZoomedPicture() ; Replace() ; Invalidate(); }
                 }
 
                 public int ZoomMin
@@ -133,7 +133,7 @@ namespace BRITEVEX.FrameWork20.MobileControls
                                         // The size is truncated to whole pixels, so 1000x600 at 75
                                         // percent gives 750x450. A zoom that yields zero width or
                                         // height makes the Bitmap constructor throw.
-                                        _bZoomedPicture = new Bitmap((int)((double)_bPicture.Width * _dZoom), (int)((double)_bPicture.Height * _dZoom)) ;
+                                        _bZoomedPicture = new Bitmap((int)(_bPicture.Width * _dZoom), (int)(_bPicture.Height * _dZoom)) ;
                                         Graphics g = Graphics.FromImage(_bZoomedPicture) ;
                                         g.Clear(BackColor) ;
                                         Rectangle DstRect = new Rectangle(0, 0, _bZoomedPicture.Width, _bZoomedPicture.Height) ;
@@ -180,7 +180,7 @@ namespace BRITEVEX.FrameWork20.MobileControls
                         if (NewZoom != _iZoom)
                         {
                                 _iZoom = NewZoom ;
-                                _dZoom = (double) _iZoom / 100.0 ;
+                                _dZoom = _iZoom / 100.0 ;
                                 CreateZoomedPicture() ;
                                 Invalidate(); 
                         }
@@ -192,7 +192,7 @@ namespace BRITEVEX.FrameWork20.MobileControls
                         if (NewZoom != _iZoom)
                         {
                                 _iZoom = NewZoom ;
-                                _dZoom = (double) _iZoom / 100.0 ;
+                                _dZoom = _iZoom / 100.0 ;
                                 CreateZoomedPicture() ;
                                 // A smaller zoomed picture can leave the crop window past its
                                 // edges, so the window is clamped again. ZoomIn enlarges the
