@@ -349,37 +349,37 @@ namespace busGuide
 
             for (int i = 0; i < busObj.Service.Length; i++)
             {
-                HeadlineCheckItem dummy = new HeadlineCheckItem(sliderList2);
-                dummy.Tag = busObj.Service[i];
-                dummy.HeadlineColor = Color.Blue;
-                dummy.HeadlineFont = new Font(this.Font.Name, 10, FontStyle.Bold);
-                dummy.HeadlineText = "...";
-                dummy.TextColor = Color.Black;
-                dummy.Font = new Font(this.Font.Name, 8, FontStyle.Regular);
-                dummy.Text = null;
+                HeadlineCheckItem busTiming = new HeadlineCheckItem(sliderList2);
+                busTiming.Tag = busObj.Service[i];
+                busTiming.HeadlineColor = Color.Blue;
+                busTiming.HeadlineFont = new Font(this.Font.Name, 10, FontStyle.Bold);
+                busTiming.HeadlineText = "...";
+                busTiming.TextColor = Color.Black;
+                busTiming.Font = new Font(this.Font.Name, 8, FontStyle.Regular);
+                busTiming.Text = null;
 
                 if (isVGA)
                 {
-                    dummy.Background = images.panelitems_bg;
+                    busTiming.Background = images.panelitems_bg;
                     // The thumbnail shows the number with leading zeros removed, while the Tag
                     // keeps the original string used for lookups and matching.
-                    dummy.Thumbnail = utilities.drawBusNumber(busObj.Service[i].TrimStart('0'), isVGA);
+                    busTiming.Thumbnail = utilities.drawBusNumber(busObj.Service[i].TrimStart('0'), isVGA);
 
                     // The last row gets the closing background so the table's bottom edge is
                     // drawn.
                     if (i == busObj.Service.Length - 1)
-                        dummy.Background = images.panelitems_bg_last;
+                        busTiming.Background = images.panelitems_bg_last;
                 }
                 else
                 {
-                    dummy.Background = images.panelitems_bg_qvga;
-                    dummy.Thumbnail = utilities.drawBusNumber(busObj.Service[i].TrimStart('0'), isVGA);
+                    busTiming.Background = images.panelitems_bg_qvga;
+                    busTiming.Thumbnail = utilities.drawBusNumber(busObj.Service[i].TrimStart('0'), isVGA);
 
                     if (i == busObj.Service.Length - 1)
-                        dummy.Background = images.panelitems_bg_last_qvga;
+                        busTiming.Background = images.panelitems_bg_last_qvga;
                 }
-                dummy.OnThumbnailClicked += new ThumbnailClicked(this.busTiming_OnThumbnailClicked);
-                sliderList2.AddItem(dummy);
+                busTiming.OnThumbnailClicked += new ThumbnailClicked(this.busTiming_OnThumbnailClicked);
+                sliderList2.AddItem(busTiming);
 
             }
             sliderList2.EndUpdate();
@@ -391,24 +391,24 @@ namespace busGuide
 
         private void getBusTiming()
         {
-            List<busTimingObject> dumBusTiming = null;
+            List<busTimingObject> busTimingObjectList = null;
             // The bulk fetch for the whole stop is tried only when the flag is set. Otherwise the
             // result stays null and the per-service path below is used.
             if (isTransportSG)
-                dumBusTiming = utilities.getBusTimingObject(fieldStopNumberGlobal, false, null, true);
+                busTimingObjectList = utilities.getBusTimingObject(fieldStopNumberGlobal, false, null, true);
 
-            if (dumBusTiming != null)
+            if (busTimingObjectList != null)
             {
-                for (int i = 0; i < dumBusTiming.Count; i++)
+                for (int i = 0; i < busTimingObjectList.Count; i++)
                 {
                     for (int j = 4; j < sliderList2.Items.Count; j++)
                     {
                         // Leading zeros are trimmed on both sides before comparing, so "007" from
                         // the bulk reply matches a row tagged "7", and the reverse also holds.
                         // Only the first matching row is updated.
-                        if (dumBusTiming[i].busNumber.TrimStart('0') == sliderList2.Items[j].Tag.ToString().TrimStart('0'))
+                        if (busTimingObjectList[i].busNumber.TrimStart('0') == sliderList2.Items[j].Tag.ToString().TrimStart('0'))
                         {
-                            updateSliderListTiming(j + "|" + dumBusTiming[i].nextBus + "|" + dumBusTiming[i].subsequentBus);
+                            updateSliderListTiming(j + "|" + busTimingObjectList[i].nextBus + "|" + busTimingObjectList[i].subsequentBus);
                             break;
                         }
                     }
@@ -432,7 +432,7 @@ namespace busGuide
             }
             else
             {
-                if (dumBusTiming == null)
+                if (busTimingObjectList == null)
                 {
                     // If the bulk fetch gave nothing, the flag is cleared so later refreshes of
                     // this stop go straight to fetching one service at a time.
@@ -506,31 +506,31 @@ namespace busGuide
 
             for (int i = 0; i < xmlFavourite.Count; i++)
             {
-                CheckItem dummy = new CheckItem(sliderList1);
+                CheckItem favouriteItem = new CheckItem(sliderList1);
                 // Each Favourite element must keep the stop number as its first child and the
                 // description as its second. They are read by position, not by name.
-                dummy.Tag = xmlFavourite[i].ChildNodes[0].InnerText.Trim();
-                dummy.TextColor = Color.Blue;
-                dummy.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
-                dummy.Text = xmlFavourite[i].ChildNodes[1].InnerText.Trim();
+                favouriteItem.Tag = xmlFavourite[i].ChildNodes[0].InnerText.Trim();
+                favouriteItem.TextColor = Color.Blue;
+                favouriteItem.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
+                favouriteItem.Text = xmlFavourite[i].ChildNodes[1].InnerText.Trim();
                 if (isVGA)
                 {
-                    dummy.Background = images.panelitems_bg;
-                    dummy.Thumbnail = utilities.drawBusStopNumber(xmlFavourite[i].ChildNodes[0].InnerText.Trim(), isVGA);
+                    favouriteItem.Background = images.panelitems_bg;
+                    favouriteItem.Thumbnail = utilities.drawBusStopNumber(xmlFavourite[i].ChildNodes[0].InnerText.Trim(), isVGA);
 
                     if (i == xmlFavourite.Count - 1)
-                        dummy.Background = images.panelitems_bg_last;
+                        favouriteItem.Background = images.panelitems_bg_last;
                 }
                 else
                 {
-                    dummy.Background = images.panelitems_bg_qvga;
-                    dummy.Thumbnail = utilities.drawBusStopNumber(xmlFavourite[i].ChildNodes[0].InnerText.Trim(), isVGA);
+                    favouriteItem.Background = images.panelitems_bg_qvga;
+                    favouriteItem.Thumbnail = utilities.drawBusStopNumber(xmlFavourite[i].ChildNodes[0].InnerText.Trim(), isVGA);
 
                     if (i == xmlFavourite.Count - 1)
-                        dummy.Background = images.panelitems_bg_last_qvga;
+                        favouriteItem.Background = images.panelitems_bg_last_qvga;
                 }
                 
-                sliderList1.AddItem(dummy);
+                sliderList1.AddItem(favouriteItem);
             }
             sliderList1.EndUpdate();
             Application.DoEvents();
@@ -547,7 +547,7 @@ namespace busGuide
         /// </summary>
         public void getTimingThread(object genericObject)
         {
-            string fieldBusNumber;
+            string busNumber;
             string stopNumber;
             List<busTimingObject> busTimingObj;
 
@@ -556,25 +556,25 @@ namespace busGuide
                 // The row is looked up again when the worker actually runs. If the list has
                 // changed by then, for example after Back cleared it, the lookup throws and the
                 // worker returns without fetching.
-                fieldBusNumber = sliderList2.Items[(int)genericObject].Tag.ToString();
+                busNumber = sliderList2.Items[(int)genericObject].Tag.ToString();
                 stopNumber = fieldStopNumberGlobal;
                 // A reused pool thread keeps its first name, because a name can only be set once.
                 if (Thread.CurrentThread.Name == null)
-                    Thread.CurrentThread.Name = fieldBusNumber;
+                    Thread.CurrentThread.Name = busNumber;
             }
 			catch(Exception)
             {
                 return;
             }
 
-            busTimingObj = utilities.getBusTimingObject(stopNumber, isInterchange, fieldBusNumber, false);
+            busTimingObj = utilities.getBusTimingObject(stopNumber, isInterchange, busNumber, false);
             // Only the first timing entry returned is used. The reply is packed as
             // "index|next|subsequent|stop", for example "5|3 min|12 min|01112", so none of the
             // fields may contain '|'.
             updateSliderListTiming(genericObject.ToString() + "|" + busTimingObj[0].nextBus + "|" + busTimingObj[0].subsequentBus + "|" + stopNumber);
         }
 
-        private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
+        private delegate void updateSliderListTimingDelegate(string indexNextSubsequent);
         public void updateSliderListTiming(string indexNextSubsequent)
         {
             if (this.InvokeRequired)
@@ -587,22 +587,22 @@ namespace busGuide
             {
                 // Fields are read by position: 0 is the row index, 1 is the next arrival, and 2 is
                 // the subsequent arrival.
-                string[] dummy = indexNextSubsequent.Split("|".ToCharArray());
-                int busIndex = int.Parse(dummy[0]);
+                string[] indexNextSubsequentSplit = indexNextSubsequent.Split("|".ToCharArray());
+                int busIndex = int.Parse(indexNextSubsequentSplit[0]);
                 // A worker's reply carries its stop as a fourth field. One for a stop no longer
                 // shown is dropped, so a late reply can't fill another stop's rows.
-                if (dummy.Length > 3 && dummy[3] != fieldStopNumberGlobal)
+                if (indexNextSubsequentSplit.Length > 3 && indexNextSubsequentSplit[3] != fieldStopNumberGlobal)
                     return;
 
                 try
                 {
                     HeadlineCheckItem tmp = sliderList2.Items[busIndex] as HeadlineCheckItem;
                     sliderList2.Update();
-                    tmp.HeadlineText = dummy[1];
+                    tmp.HeadlineText = indexNextSubsequentSplit[1];
 
                     // An empty next-arrival value switches the row to the empty background. The
                     // last row uses its own variant so the table's bottom edge is kept.
-                    if (dummy[1] == "")
+                    if (indexNextSubsequentSplit[1] == "")
                     {
                         if (isVGA)
                         {
@@ -617,13 +617,13 @@ namespace busGuide
                                 tmp.Background = images.panelitems_bg_empty_last_qvga;
                         }
                     }
-                    else if (dummy[1] == "not operating now" || dummy[1] == "no prediction" || dummy[1] == "No prediction")
+                    else if (indexNextSubsequentSplit[1] == "not operating now" || indexNextSubsequentSplit[1] == "no prediction" || indexNextSubsequentSplit[1] == "No prediction")
                         tmp.HeadlineColor = Color.Gray;
 
                     // A status word in the subsequent field is not copied into the row text, so
                     // only an actual time is shown there.
-                    if (dummy[2] != "not operating now" && dummy[2] != "no prediction" && dummy[2] != "No prediction")
-                        tmp.Text = dummy[2];
+                    if (indexNextSubsequentSplit[2] != "not operating now" && indexNextSubsequentSplit[2] != "no prediction" && indexNextSubsequentSplit[2] != "No prediction")
+                        tmp.Text = indexNextSubsequentSplit[2];
 
                     // Each finished row adds one to the bar, whose maximum was set to the service
                     // count. If anything above throws, the exception is swallowed and the bar is

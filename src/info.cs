@@ -239,21 +239,21 @@ namespace busGuide
 
             for (int i = 4; i < sliderList3.Items.Count; i++)
             {
-                HeadlineCheckItem headlineCheckItemNextIndex = sliderList3.Items[i] as HeadlineCheckItem;
+                HeadlineCheckItem busTiming = sliderList3.Items[i] as HeadlineCheckItem;
 
-                headlineCheckItemNextIndex.HeadlineColor = Color.Blue;
-                headlineCheckItemNextIndex.HeadlineText = "...";
-                headlineCheckItemNextIndex.Text = "";
+                busTiming.HeadlineColor = Color.Blue;
+                busTiming.HeadlineText = "...";
+                busTiming.Text = "";
 
                 if (isVGA)
                 {
-                    headlineCheckItemNextIndex.Background = images.panelitems_bg;
-                    if (i == sliderList3.Items.Count - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_last;
+                    busTiming.Background = images.panelitems_bg;
+                    if (i == sliderList3.Items.Count - 1) busTiming.Background = images.panelitems_bg_last;
                 }
                 else
                 {
-                    headlineCheckItemNextIndex.Background = images.panelitems_bg_qvga;
-                    if (i == sliderList3.Items.Count - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_last_qvga;
+                    busTiming.Background = images.panelitems_bg_qvga;
+                    if (i == sliderList3.Items.Count - 1) busTiming.Background = images.panelitems_bg_last_qvga;
                 }
             }
 
@@ -365,36 +365,36 @@ namespace busGuide
 
             for (int i = 0; i < busStopObject.Service.Length; i++)
             {
-                HeadlineCheckItem headlineCheckItemNextIndex = new HeadlineCheckItem(sliderList3);
+                HeadlineCheckItem busTiming = new HeadlineCheckItem(sliderList3);
 
                 // The raw service number is kept as the Tag and matched against fetched timings
                 // after stripping leading zeros.
-                headlineCheckItemNextIndex.Tag = busStopObject.Service[i];
-                headlineCheckItemNextIndex.HeadlineColor = Color.Blue;
-                headlineCheckItemNextIndex.HeadlineFont = new Font(this.Font.Name, 10, FontStyle.Bold);
+                busTiming.Tag = busStopObject.Service[i];
+                busTiming.HeadlineColor = Color.Blue;
+                busTiming.HeadlineFont = new Font(this.Font.Name, 10, FontStyle.Bold);
                 // "..." marks a row still waiting for a timing. getBusTiming and
                 // buttonRefresh_Click test and set this exact text.
-                headlineCheckItemNextIndex.HeadlineText = "...";
-                headlineCheckItemNextIndex.TextColor = Color.Black;
-                headlineCheckItemNextIndex.Font = new Font(this.Font.Name, 8, FontStyle.Regular);
-                headlineCheckItemNextIndex.Text = null;
+                busTiming.HeadlineText = "...";
+                busTiming.TextColor = Color.Black;
+                busTiming.Font = new Font(this.Font.Name, 8, FontStyle.Regular);
+                busTiming.Text = null;
                 
                 if (isVGA)
                 {
-                    headlineCheckItemNextIndex.Background = images.panelitems_bg;
-                    headlineCheckItemNextIndex.Thumbnail = utilities.drawBusNumber(busStopObject.Service[i].TrimStart('0'), isVGA);
-                    if (i == busStopObject.Service.Length - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_last;
+                    busTiming.Background = images.panelitems_bg;
+                    busTiming.Thumbnail = utilities.drawBusNumber(busStopObject.Service[i].TrimStart('0'), isVGA);
+                    if (i == busStopObject.Service.Length - 1) busTiming.Background = images.panelitems_bg_last;
                 }
                 else
                 {
-                    headlineCheckItemNextIndex.Background = images.panelitems_bg_qvga;
-                    headlineCheckItemNextIndex.Thumbnail = utilities.drawBusNumber(busStopObject.Service[i].TrimStart('0'), isVGA);
-                    if (i == busStopObject.Service.Length - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_last_qvga;
+                    busTiming.Background = images.panelitems_bg_qvga;
+                    busTiming.Thumbnail = utilities.drawBusNumber(busStopObject.Service[i].TrimStart('0'), isVGA);
+                    if (i == busStopObject.Service.Length - 1) busTiming.Background = images.panelitems_bg_last_qvga;
                 }
 
-                headlineCheckItemNextIndex.OnThumbnailClicked += new ThumbnailClicked(busTiming_OnThumbnailClicked);
+                busTiming.OnThumbnailClicked += new ThumbnailClicked(busTiming_OnThumbnailClicked);
 
-                sliderList3.AddItem(headlineCheckItemNextIndex);
+                sliderList3.AddItem(busTiming);
             }
 
             sliderList3.EndUpdate();
@@ -437,13 +437,13 @@ namespace busGuide
                 sliderList3.Update();
                 for (int i = 4; i < sliderList3.Items.Count; i++)
                 {
-                    HeadlineCheckItem headlineCheckItemNextIndex = sliderList3.Items[i] as HeadlineCheckItem;
+                    HeadlineCheckItem busTiming = sliderList3.Items[i] as HeadlineCheckItem;
                     // Rows the batch answer did not mention are marked as not running. They still
                     // count toward progress so the bar can reach Maximum.
-                    if (headlineCheckItemNextIndex.HeadlineText == "...")
+                    if (busTiming.HeadlineText == "...")
                     {
-                        headlineCheckItemNextIndex.HeadlineColor = Color.Gray;
-                        headlineCheckItemNextIndex.HeadlineText = "not operating now";
+                        busTiming.HeadlineColor = Color.Gray;
+                        busTiming.HeadlineText = "not operating now";
                         progressBarTiming.Value = progressBarTiming.Value + 1;
                     }
                 }
@@ -581,7 +581,7 @@ namespace busGuide
             updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
-        private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
+        private delegate void updateSliderListTimingDelegate(string indexNextSubsequent);
         /// <summary>
         /// Parses "index|next|subsequent" and updates that row. Calls from worker threads are
         /// passed to the UI thread through Invoke. Neither time may contain "|", or the fields
@@ -606,10 +606,10 @@ namespace busGuide
                 // was cleared or rebuilt.
                 try
                 {
-                    HeadlineCheckItem headlineCheckItemNextIndex = sliderList3.Items[index] as HeadlineCheckItem;
+                    HeadlineCheckItem busTiming = sliderList3.Items[index] as HeadlineCheckItem;
 
                     sliderList3.Update();
-                    headlineCheckItemNextIndex.HeadlineText = splitted[1];
+                    busTiming.HeadlineText = splitted[1];
                     
                     // An empty next time switches the row to the "empty" background, with its own
                     // last-row variant.
@@ -617,13 +617,13 @@ namespace busGuide
                     {
                         if (isVGA) 
                         {
-                            headlineCheckItemNextIndex.Background = images.panelitems_bg_empty;
-                            if (index == sliderList3.Items.Count - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_empty_last;
+                            busTiming.Background = images.panelitems_bg_empty;
+                            if (index == sliderList3.Items.Count - 1) busTiming.Background = images.panelitems_bg_empty_last;
                         }
                         else
                         {
-                            headlineCheckItemNextIndex.Background = images.panelitems_bg_empty_qvga;
-                            if (index == sliderList3.Items.Count - 1) headlineCheckItemNextIndex.Background = images.panelitems_bg_empty_last_qvga;
+                            busTiming.Background = images.panelitems_bg_empty_qvga;
+                            if (index == sliderList3.Items.Count - 1) busTiming.Background = images.panelitems_bg_empty_last_qvga;
                         }
                     }
                     else
@@ -631,10 +631,10 @@ namespace busGuide
                         // Status texts are shown in gray. The subsequent time is shown only when
                         // it is an actual value, so a status never fills the second line.
                         if (splitted[1] == "not operating now" || splitted[1] == "no prediction" || splitted[1] == "No prediction")
-                            headlineCheckItemNextIndex.HeadlineColor = Color.Gray;
+                            busTiming.HeadlineColor = Color.Gray;
                     }
                     if (splitted[2] != "not operating now" && splitted[2] != "no prediction" && splitted[2] != "No prediction") 
-                        headlineCheckItemNextIndex.Text = splitted[2];
+                        busTiming.Text = splitted[2];
 
                     // Every handled result advances progress by one, whichever way it was fetched.
                     progressBarTiming.Value = progressBarTiming.Value + 1;

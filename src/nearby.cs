@@ -430,7 +430,7 @@ namespace busGuide
                         // Marker label i+1 matches the " i+1 - name" dropdown entry, and dropdown
                         // index i is busStopObjectList[i]. Changing one numbering breaks the
                         // other.
-                        strMarker = strMarker + "&markers=color:blue|label:" + (i + 1) + "|" + busStopObjectList[i].Latitude + "," + busStopObjectList[i].Longtitude;
+                        strMarker = strMarker + "&markers=color:blue|label:" + (i + 1) + "|" + busStopObjectList[i].Latitude + "," + busStopObjectList[i].Longitude;
                     }
                 }
 
@@ -484,7 +484,7 @@ namespace busGuide
             // result is written back into the list, so picking the same stop again skips the
             // lookup.
             if (busStopObjectList[mapDropDown.SelectedIndex].Number == null || busStopObjectList[mapDropDown.SelectedIndex].Number == "00000" )
-                busStopObjectList[mapDropDown.SelectedIndex].Number = utilities.geBusStopNumber(busStopObjectList[mapDropDown.SelectedIndex].Name, busStopObjectList[mapDropDown.SelectedIndex].Latitude + "," + busStopObjectList[mapDropDown.SelectedIndex].Longtitude);
+                busStopObjectList[mapDropDown.SelectedIndex].Number = utilities.getBusStopNumber(busStopObjectList[mapDropDown.SelectedIndex].Name, busStopObjectList[mapDropDown.SelectedIndex].Latitude + "," + busStopObjectList[mapDropDown.SelectedIndex].Longitude);
             fieldStopNumberGlobal = busStopObjectList[mapDropDown.SelectedIndex].Number;
             isInterchange = utilities.isInterchange(fieldStopNumberGlobal);
             isTransportSG = utilities.isTransportSG(fieldStopNumberGlobal);
@@ -590,13 +590,13 @@ namespace busGuide
             emptyTextItem.Font = new System.Drawing.Font(Font.Name, 4, FontStyle.Regular);
             emptyTextItem.Text = " ";
            
-            ARBOControls.PPC.SliderList.CheckItem busNumberDescCheckItem = new ARBOControls.PPC.SliderList.CheckItem(sliderList2);
-            busNumberDescCheckItem.TextColor = Color.Black;
-            busNumberDescCheckItem.Font = new System.Drawing.Font(Font.Name, 8, FontStyle.Bold);
-            busNumberDescCheckItem.Alignment = System.Drawing.StringAlignment.Center;
-            busNumberDescCheckItem.Text = fieldStopNumberGlobal + "\n" + currentBusStopObject.Name;
-            busNumberDescCheckItem.Tag = currentBusStopObject.Name;
-            busNumberDescCheckItem.OnThumbnailClicked += new ARBOControls.PPC.SliderList.ThumbnailClicked(busStopNumDesc_OnThumbnailClicked); 
+            ARBOControls.PPC.SliderList.CheckItem busStopNumDescCheckItem = new ARBOControls.PPC.SliderList.CheckItem(sliderList2);
+            busStopNumDescCheckItem.TextColor = Color.Black;
+            busStopNumDescCheckItem.Font = new System.Drawing.Font(Font.Name, 8, FontStyle.Bold);
+            busStopNumDescCheckItem.Alignment = System.Drawing.StringAlignment.Center;
+            busStopNumDescCheckItem.Text = fieldStopNumberGlobal + "\n" + currentBusStopObject.Name;
+            busStopNumDescCheckItem.Tag = currentBusStopObject.Name;
+            busStopNumDescCheckItem.OnThumbnailClicked += new ARBOControls.PPC.SliderList.ThumbnailClicked(busStopNumDesc_OnThumbnailClicked); 
             
             ARBOControls.PPC.SliderList.TextItem busTimingHeaderTextItem = new ARBOControls.PPC.SliderList.TextItem(sliderList2);
             busTimingHeaderTextItem.TextColor = Color.White;
@@ -607,29 +607,29 @@ namespace busGuide
             if (isVGA)
             {
                 emptyTextItem.Height = 6;
-                busNumberDescCheckItem.Background = images.titlebox_bg;
+                busStopNumDescCheckItem.Background = images.titlebox_bg;
                 busTimingHeaderTextItem.Background = images.tableheader_bg;
 
                 if (!utilities.isFavourite(fieldStopNumberGlobal))
-                    busNumberDescCheckItem.Thumbnail = images.addfavourite;
+                    busStopNumDescCheckItem.Thumbnail = images.addfavourite;
                 else
-                    busNumberDescCheckItem.Thumbnail = images.addfavourite_done;
+                    busStopNumDescCheckItem.Thumbnail = images.addfavourite_done;
             }
             else
             {
                 emptyTextItem.Height = 3;
-                busNumberDescCheckItem.Background = images.titlebox_bg_qvga;
+                busStopNumDescCheckItem.Background = images.titlebox_bg_qvga;
                 busTimingHeaderTextItem.Background = images.tableheader_bg_qvga;
 
                 if (!utilities.isFavourite(fieldStopNumberGlobal))
-                    busNumberDescCheckItem.Thumbnail = images.addfavourite_qvga;
+                    busStopNumDescCheckItem.Thumbnail = images.addfavourite_qvga;
                 else
-                    busNumberDescCheckItem.Thumbnail = images.addfavourite_done_qvga;
+                    busStopNumDescCheckItem.Thumbnail = images.addfavourite_done_qvga;
             }
 
             sliderList2.BeginUpdate();
             sliderList2.AddItem(emptyTextItem);
-            sliderList2.AddItem(busNumberDescCheckItem);
+            sliderList2.AddItem(busStopNumDescCheckItem);
             // The same spacer item is added twice, above and below the stop title.
             sliderList2.AddItem(emptyTextItem);
             sliderList2.AddItem(busTimingHeaderTextItem);
@@ -768,7 +768,7 @@ namespace busGuide
             updateSliderListTiming(genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
-        delegate void updateSliderListTimingDelegate(String busNumberNextSubsequent);
+        delegate void updateSliderListTimingDelegate(String indexNextSubsequent);
 
         /// <summary>
         /// Worker threads call this from the thread pool. It re-enters itself through Invoke on the
@@ -782,24 +782,24 @@ namespace busGuide
             }
             else
             {
-                String[] returnString = indexNextSubsequent.Split("|".ToCharArray());
+                String[] indexNextSubsequentSplit = indexNextSubsequent.Split("|".ToCharArray());
                 // Everything after the parse is inside a try that swallows errors. An index left
                 // over after Back has cleared the list is silently dropped.
-                int index = int.Parse(returnString[0]);
+                int index = int.Parse(indexNextSubsequentSplit[0]);
                 // A worker's reply carries its stop as a fourth field. One for a stop no longer
                 // shown is dropped, so a late reply can't fill another stop's rows.
-                if (returnString.Length > 3 && returnString[3] != fieldStopNumberGlobal)
+                if (indexNextSubsequentSplit.Length > 3 && indexNextSubsequentSplit[3] != fieldStopNumberGlobal)
                     return;
                 try
                 {
                     ARBOControls.PPC.SliderList.HeadlineCheckItem c = sliderList2.Items[index] as ARBOControls.PPC.SliderList.HeadlineCheckItem;
 
                     sliderList2.Update();
-                    c.HeadlineText = returnString[1];
+                    c.HeadlineText = indexNextSubsequentSplit[1];
 
                     // An empty next-arrival text swaps in the empty-row background, with the
                     // "last" variant on the final row.
-                    if (returnString[1] == "")
+                    if (indexNextSubsequentSplit[1] == "")
                     {
                         if (isVGA)
                         {
@@ -814,13 +814,13 @@ namespace busGuide
                                 c.Background = images.panelitems_bg_empty_last_qvga;
                         }
                     }
-                    else if (returnString[1] == "not operating now" || returnString[1] == "no prediction" || returnString[1] == "No prediction")
+                    else if (indexNextSubsequentSplit[1] == "not operating now" || indexNextSubsequentSplit[1] == "no prediction" || indexNextSubsequentSplit[1] == "No prediction")
                         c.HeadlineColor = Color.Gray;
 
                     // The subsequent time is shown only when it is an actual value, not a status
                     // text.
-                    if (returnString[2] != "not operating now" && returnString[2] != "no prediction" && returnString[2] != "No prediction")
-                        c.Text = returnString[2];
+                    if (indexNextSubsequentSplit[2] != "not operating now" && indexNextSubsequentSplit[2] != "no prediction" && indexNextSubsequentSplit[2] != "No prediction")
+                        c.Text = indexNextSubsequentSplit[2];
 
                     // One step per row updated. Maximum equals the number of services, so a full
                     // bar means every row has answered.

@@ -388,7 +388,7 @@ namespace busGuide
 			updateSliderListTiming(genericObject.ToString() + "|" + busTimingObjectResult[0].nextBus + "|" + busTimingObjectResult[0].subsequentBus + "|" + stopNumber);
 		}
 
-		delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
+		delegate void updateSliderListTimingDelegate(string indexNextSubsequent);
 		/// <summary>
 		/// Callable from any thread. From a worker it re-invokes itself on the UI thread, which
 		/// blocks the caller until the row is updated.

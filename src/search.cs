@@ -369,11 +369,11 @@ namespace busGuide
             empty.Font = new Font(this.Font.Name, 4, FontStyle.Regular);
             empty.Text = " ";
 
-            TextItem wbbBoard = new TextItem(sliderList2);
-            wbbBoard.TextColor = Color.Black;
-            wbbBoard.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
-            wbbBoard.Alignment = StringAlignment.Center;
-            wbbBoard.Text = "Road names matching\n"+fieldRoadName.Text;
+            TextItem title = new TextItem(sliderList2);
+            title.TextColor = Color.Black;
+            title.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
+            title.Alignment = StringAlignment.Center;
+            title.Text = "Road names matching\n"+fieldRoadName.Text;
 
             TextItem row = new TextItem(sliderList2);
             row.TextColor = Color.White;
@@ -385,21 +385,21 @@ namespace busGuide
             {
                 empty.Height = 6;
 
-                wbbBoard.Background = images.titlebox_bg;
+                title.Background = images.titlebox_bg;
                 row.Background = images.tableheader_bg;
             }
             else
             {
                 empty.Height = 3;
 
-                wbbBoard.Background = images.titlebox_bg_qvga;
+                title.Background = images.titlebox_bg_qvga;
                 row.Background = images.tableheader_bg_qvga;
             }
 
             sliderList2.BeginUpdate();
 
             sliderList2.AddItem(empty);
-            sliderList2.AddItem(wbbBoard);
+            sliderList2.AddItem(title);
             sliderList2.AddItem(empty);
             sliderList2.AddItem(row);
             
@@ -442,13 +442,13 @@ namespace busGuide
             empty.Font = new Font(this.Font.Name, 4, FontStyle.Regular);
             empty.Text = " ";
 
-            TextItem wbbBoard = new TextItem(sliderList3);
-            wbbBoard.TextColor = Color.Black;
-            wbbBoard.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
-            wbbBoard.Alignment = StringAlignment.Center;
+            TextItem title = new TextItem(sliderList3);
+            title.TextColor = Color.Black;
+            title.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
+            title.Alignment = StringAlignment.Center;
             // The title takes the street from the first stop, so the returned list needs at least
             // one entry.
-            wbbBoard.Text = "Select a Bus Stop along\n"+busStopObjCollection[0].Street;
+            title.Text = "Select a Bus Stop along\n"+busStopObjCollection[0].Street;
 
             TextItem row = new TextItem(sliderList3);
             row.TextColor = Color.White;
@@ -460,21 +460,21 @@ namespace busGuide
             {
                 empty.Height = 6;
 
-                wbbBoard.Background = images.titlebox_bg;
+                title.Background = images.titlebox_bg;
                 row.Background = images.tableheader_bg;
             }
             else
             {
                 empty.Height = 3;
 
-                wbbBoard.Background = images.titlebox_bg_qvga;
+                title.Background = images.titlebox_bg_qvga;
                 row.Background = images.tableheader_bg_qvga;
             }
 
             sliderList3.BeginUpdate();
 
             sliderList3.AddItem(empty);
-            sliderList3.AddItem(wbbBoard);
+            sliderList3.AddItem(title);
             sliderList3.AddItem(empty);
             sliderList3.AddItem(row);
 
@@ -518,7 +518,7 @@ namespace busGuide
         /// </summary>
         public void getTimingThread(object genericObject)
         {
-            List<busTimingObject> Collection;
+            List<busTimingObject> busTimingObjectList;
             string busNumber;
             string stopNumber;
             
@@ -537,13 +537,13 @@ namespace busGuide
                 return;
             }
 
-            Collection = utilities.getBusTimingObject(stopNumber, isInterchange, busNumber, false);
+            busTimingObjectList = utilities.getBusTimingObject(stopNumber, isInterchange, busNumber, false);
 
             // Only the first timing entry is used for the row, posted with the stop it is for.
-            updateSliderListTiming(genericObject + "|" + Collection[0].nextBus + "|" + Collection[0].subsequentBus + "|" + stopNumber);
+            updateSliderListTiming(genericObject + "|" + busTimingObjectList[0].nextBus + "|" + busTimingObjectList[0].subsequentBus + "|" + stopNumber);
         }
 
-        private delegate void updateSliderListTimingDelegate(string busNumberNextSubsequent);
+        private delegate void updateSliderListTimingDelegate(string indexNextSubsequent);
         /// <summary>
         /// Takes the "index|next|subsequent" text described in getBusTiming. A "|" inside a time
         /// would shift the fields.

@@ -15,7 +15,7 @@ namespace busGuide
         private System.Windows.Forms.PictureBox headerScreen1;
         private System.Windows.Forms.PictureBox buttonCancel;
         private System.Windows.Forms.PictureBox buttonSave;
-        private System.Windows.Forms.Label debugLable;
+        private System.Windows.Forms.Label debugLabel;
         private System.Windows.Forms.CheckBox debugCheck;
         private Label smrtStopCountLabel;
         private Label smrtBusCountLabel;
@@ -208,7 +208,7 @@ namespace busGuide
 		{
             this.panelScreen1 = new System.Windows.Forms.Panel();
             this.settingsPanel = new System.Windows.Forms.Panel();
-            this.debugLable = new System.Windows.Forms.Label();
+            this.debugLabel = new System.Windows.Forms.Label();
             this.debugCheck = new System.Windows.Forms.CheckBox();
             this.smrtStopCountLabel = new System.Windows.Forms.Label();
             this.smrtStopCount = new System.Windows.Forms.Label();
@@ -242,7 +242,7 @@ namespace busGuide
             // 
             // settingsPanel
             // 
-            this.settingsPanel.Controls.Add(this.debugLable);
+            this.settingsPanel.Controls.Add(this.debugLabel);
             this.settingsPanel.Controls.Add(this.debugCheck);
             this.settingsPanel.Controls.Add(this.smrtStopCountLabel);
             this.settingsPanel.Controls.Add(this.smrtStopCount);
@@ -253,13 +253,13 @@ namespace busGuide
             this.settingsPanel.Name = "settingsPanel";
             this.settingsPanel.Size = new System.Drawing.Size(226, 110);
             // 
-            // debugLable
+            // debugLabel
             // 
-            this.debugLable.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.debugLable.Location = new System.Drawing.Point(5, 5);
-            this.debugLable.Name = "debugLable";
-            this.debugLable.Size = new System.Drawing.Size(100, 20);
-            this.debugLable.Text = "Debug Mode";
+            this.debugLabel.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.debugLabel.Location = new System.Drawing.Point(5, 5);
+            this.debugLabel.Name = "debugLabel";
+            this.debugLabel.Size = new System.Drawing.Size(100, 20);
+            this.debugLabel.Text = "Debug Mode";
             // 
             // debugCheck
             // 

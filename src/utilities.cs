@@ -253,23 +253,23 @@ namespace busGuide
             if (iris != null && iris != "")
                 data = iris.Split("\n".ToCharArray());
 
-            List<roadNameObject> busStopList = new List<roadNameObject>();
+            List<roadNameObject> roadNameList = new List<roadNameObject>();
 
             // The last split element is skipped because the reply is expected to end with a
             // newline. The default array's empty second entry is skipped the same way.
             for (int i = 0; i < data.Length - 1; i ++)
             {
-                roadNameObject busStopObject = new roadNameObject();
+                roadNameObject roadNameObject = new roadNameObject();
                 
                 // Each line has the form "CCC:Name"; "042:Some Road" gives code "042" and name
                 // "Some Road".
-                busStopObject.roadName = data[i].Substring(4);
-                busStopObject.roadCode = data[i].Substring(0,3);
+                roadNameObject.roadName = data[i].Substring(4);
+                roadNameObject.roadCode = data[i].Substring(0,3);
 
-                busStopList.Add(busStopObject);
+                roadNameList.Add(roadNameObject);
             }
 
-            return busStopList;
+            return roadNameList;
         }
         public static List<busStopObject> getBusStopObjectList(string roadCode)
         {
@@ -475,7 +475,7 @@ namespace busGuide
 
                 busStopObject.Name = temp1[i + 3].Replace("\\u0026", "&");
                 busStopObject.Latitude = temp1[i];
-                busStopObject.Longtitude = temp1[i+1];
+                busStopObject.Longitude = temp1[i+1];
 
                 busStopObjectList.Add(busStopObject);
             }
@@ -483,7 +483,7 @@ namespace busGuide
             return busStopObjectList;
         }
 
-        public static string geBusStopNumber(string name, string coordinates)
+        public static string getBusStopNumber(string name, string coordinates)
         {
             // get bus stop number
 

@@ -82,11 +82,11 @@ namespace busGuide.Tests
         public void EveryNearbyStopIsListedWithItsNameAndCoordinates()
         {
             Assert.Equal(new[] { "Orchard Stn 1.30400,103.83190", "Opp Orchard Stn 1.30450,103.83230" },
-                utilities.getNearbyBusStop("1.304200,103.832100").Select(stop => stop.Name + " " + stop.Latitude + "," + stop.Longtitude));
+                utilities.getNearbyBusStop("1.304200,103.832100").Select(stop => stop.Name + " " + stop.Latitude + "," + stop.Longitude));
             Assert.Empty(utilities.getNearbyBusStop("1.400000,103.900000"));
 
-            Assert.Equal("08069", utilities.geBusStopNumber("Opp Orchard Stn", "1.30450,103.83230"));
-            Assert.Equal("00000", utilities.geBusStopNumber("Nowhere", "1.30450,103.83230"));
+            Assert.Equal("08069", utilities.getBusStopNumber("Opp Orchard Stn", "1.30450,103.83230"));
+            Assert.Equal("00000", utilities.getBusStopNumber("Nowhere", "1.30450,103.83230"));
         }
 
         [Fact]

@@ -2,7 +2,7 @@ namespace busGuide.objects
 {
     /// <summary>
     /// Plain holder for one stop. Every field, coordinates included, is kept as text, so callers
-    /// parse Latitude and Longtitude themselves. Service stores whatever array reference it is
+    /// parse Latitude and Longitude themselves. Service stores whatever array reference it is
     /// given.
     /// </summary>
     public class busStopObject
@@ -12,7 +12,7 @@ namespace busGuide.objects
         private string[] service;
         private string street;
         private string latitude;
-        private string longtitude;
+        private string longitude;
 
         public string Name
         {
@@ -44,10 +44,10 @@ namespace busGuide.objects
             set { latitude = value; }
         }
 
-        public string Longtitude
+        public string Longitude
         {
-            get { return longtitude; }
-            set { longtitude = value; }
+            get { return longitude; }
+            set { longitude = value; }
         }
     }
 }
