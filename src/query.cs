@@ -193,10 +193,10 @@ namespace busGuide
 			else
 				this.progressBarTiming.Maximum = busStopObjectResult.Service.Length;
 
-			TextItem busIcon = new TextItem(this.sliderList2);
-			busIcon.TextColor = System.Drawing.Color.Black;
-			busIcon.Font = new Font(this.Font.Name, 4, FontStyle.Regular);
-			busIcon.Text = " ";
+			TextItem emptyTextItem = new TextItem(this.sliderList2);
+			emptyTextItem.TextColor = System.Drawing.Color.Black;
+			emptyTextItem.Font = new Font(this.Font.Name, 4, FontStyle.Regular);
+			emptyTextItem.Text = " ";
 
 			CheckItem busStopNumIcon = new CheckItem(this.sliderList2);
 			busStopNumIcon.TextColor = System.Drawing.Color.Black;
@@ -214,7 +214,7 @@ namespace busGuide
 
 			if(this.isVGA == true)
 			{
-				busIcon.Height = 6;
+				emptyTextItem.Height = 6;
 				busStopNumIcon.Background = images.titlebox_bg;
 				tableHeader.Background = images.tableheader_bg;
 
@@ -225,7 +225,7 @@ namespace busGuide
 			}
 			else
 			{
-				busIcon.Height = 3;
+				emptyTextItem.Height = 3;
 				busStopNumIcon.Background = images.titlebox_bg_qvga;
 				tableHeader.Background = images.tableheader_bg_qvga;
 
@@ -236,11 +236,11 @@ namespace busGuide
 			}
 
 			this.sliderList2.BeginUpdate();
-			// busIcon is added twice as the spacer above and below the title. That layout fixes
-			// the first service row at index 4.
-			this.sliderList2.AddItem(busIcon);
+			// emptyTextItem is added twice as the spacer above and below the title. That layout
+			// fixes the first service row at index 4.
+			this.sliderList2.AddItem(emptyTextItem);
 			this.sliderList2.AddItem(busStopNumIcon);
-			this.sliderList2.AddItem(busIcon);
+			this.sliderList2.AddItem(emptyTextItem);
 			this.sliderList2.AddItem(tableHeader);
 
 			for(int i = 0; i < busStopObjectResult.Service.Length; i++)

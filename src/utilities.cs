@@ -1126,7 +1126,7 @@ namespace busGuide
                     picture = images.panelitems_smrt_qvga;
             }
 
-            Graphics picturebox = Graphics.FromImage(picture);
+            Graphics graphics = Graphics.FromImage(picture);
 
             try
             {
@@ -1143,7 +1143,7 @@ namespace busGuide
                     myBrush = new SolidBrush(System.Drawing.Color.White);
 
                 Font font = new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold);
-                picturebox.DrawString(busNumber,
+                graphics.DrawString(busNumber,
                     font, myBrush,
                     new RectangleF(0, height, picture.Width, picture.Height), strFmt);
 
@@ -1154,8 +1154,8 @@ namespace busGuide
             finally
             {
                 // to prevent mem leaks
-                if (picturebox != null)
-                    picturebox.Dispose();
+                if (graphics != null)
+                    graphics.Dispose();
             }
             return picture;
         }
@@ -1165,7 +1165,7 @@ namespace busGuide
             int busNumberFontSize = 10;
 
             // The panel image depends on whether the stop is listed in transportsg.db.
-            bool isOperating = isTransportSG(busStopNumber);
+            bool isTransportSGStop = isTransportSG(busStopNumber);
 
             // if vga device
             int height;
@@ -1179,7 +1179,7 @@ namespace busGuide
                 
                 picture = images.panelitems_iris;
 
-                if (isOperating)
+                if (isTransportSGStop)
                     picture = images.panelitems_transportsg;
             }
             // if not vga
@@ -1189,11 +1189,11 @@ namespace busGuide
 
                 picture = images.panelitems_iris_qvga;
 
-                  if (isOperating)
+                  if (isTransportSGStop)
                     picture = images.panelitems_transportsg_qvga;
             }
 
-            Graphics picturebox = Graphics.FromImage(picture);
+            Graphics graphics = Graphics.FromImage(picture);
 
             try
             {
@@ -1204,13 +1204,13 @@ namespace busGuide
 
                 Brush myBrush;
 
-                if (isOperating)
+                if (isTransportSGStop)
                     myBrush = new SolidBrush(System.Drawing.Color.Black);
                 else
                     myBrush = new SolidBrush(System.Drawing.Color.Black);
 
                 Font font = new Font("Arial", busNumberFontSize, System.Drawing.FontStyle.Bold);
-                picturebox.DrawString(" " + busStopNumber,
+                graphics.DrawString(" " + busStopNumber,
                     font, myBrush,
                     new RectangleF(0, height, picture.Width, picture.Height), strFmt);
                 font.Dispose();
@@ -1221,8 +1221,8 @@ namespace busGuide
             finally
             {
                 // to prevent mem leaks
-                if (picturebox != null)
-                    picturebox.Dispose();
+                if (graphics != null)
+                    graphics.Dispose();
             }
 
             return picture;

@@ -23,10 +23,10 @@ namespace BRITEVEX.FrameWork20.MobileControls
                 private bool         _bBorderVisible;
                 private Color        _cBorderColor;
                 /// <summary>
-                /// This holds the last pointer position seen, not only the first tap.
+                /// The pointer position last seen: set by the tap, then by each drag step.
                 /// </summary>
-                private int          _iFirstTapX ;
-                private int          _iFirstTapY ;
+                private int          _iLastTapX ;
+                private int          _iLastTapY ;
                 private Bitmap       _bZoomedPicture;
                 private Bitmap          _bOffscreen;
 
@@ -206,8 +206,8 @@ namespace BRITEVEX.FrameWork20.MobileControls
                 {
                         if (e.Button == MouseButtons.Left)
                         {
-                                _iFirstTapX = e.X  ;
-                                _iFirstTapY = e.Y  ;
+                                _iLastTapX = e.X  ;
+                                _iLastTapY = e.Y  ;
                         }
                 }
 
@@ -218,13 +218,13 @@ namespace BRITEVEX.FrameWork20.MobileControls
                                 // Subtracting the finger's movement makes the picture follow the
                                 // finger. Moving from X 100 to 110 lowers the crop X by 10, so the
                                 // image shifts 10 pixels right.
-                                _pCropLocation.X -= (e.X - _iFirstTapX) ;
-                                _pCropLocation.Y -= (e.Y - _iFirstTapY) ;
+                                _pCropLocation.X -= (e.X - _iLastTapX) ;
+                                _pCropLocation.Y -= (e.Y - _iLastTapY) ;
                                 Replace() ;
                                 // The reference point is reset after every move, so each event
                                 // applies only the movement since the previous one.
-                                _iFirstTapX = e.X  ;
-                                _iFirstTapY = e.Y  ;
+                                _iLastTapX = e.X  ;
+                                _iLastTapY = e.Y  ;
                                 Invalidate() ;
                         }
                 }
